@@ -329,16 +329,6 @@ namespace DataCapper
                 }
             }
             
-            // firstfirstday is set on the day before the billing day. The reset below runs only
-            // while it is set, so it runs once per period even though the Day test stays true for
-            // the rest of the month.
-            if (options.currentdateofentry.Day == (options.startofmonth - 1))
-            {
-                if (options.mode != "rolling")
-                {
-                    options.firstfirstday = true;
-                }
-            }
             // The test is >= rather than ==, so a reset missed on the billing day itself still
             // happens on a later tick in the same month.
             if (options.currentdateofentry.Day >= options.startofmonth && options.firstfirstday == true && options.mode != "rolling")
@@ -374,6 +364,16 @@ namespace DataCapper
                 {
                     System.DateTime nextmonth = new System.DateTime(DateTime.Now.Year, System.DateTime.Now.Month, options.startofmonth);
                     options.startofmonth = nextmonth.AddDays(29).Day;
+                }
+            }
+            // firstfirstday is set on the day before the billing day, after the reset above, so the
+            // reset waits for a later tick. The reset runs only while it is set, so it runs once per
+            // period even though the Day test stays true for the rest of the month.
+            if (options.currentdateofentry.AddDays(1).Day == options.startofmonth)
+            {
+                if (options.mode != "rolling")
+                {
+                    options.firstfirstday = true;
                 }
             }
             // Saved on every tick, so the totals and the previous readings stay in step if the
