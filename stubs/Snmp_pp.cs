@@ -144,7 +144,7 @@ namespace Org.Snmp.Snmp_pp
         /// <summary>
         /// The flag is not used here.
         /// </summary>
-        public Snmp(bool useIPv6)
+        public Snmp(bool option)
         {
         }
 
@@ -216,24 +216,26 @@ namespace Org.Snmp.Snmp_pp
 
         public static Pdu DecodeMessage(byte[] data)
         {
+            // Each Read returns the contents of one element; its caller then reads inside them
+            // from position 0.
             int pos = 0;
             byte[] message = Read(data, ref pos, Sequence);
-            pos = 0;
-            Read(message, ref pos, Integer);
-            Read(message, ref pos, OctetString);
-            byte[] body = Read(message, ref pos, GetResponse);
+            int inMessage = 0;
+            Read(message, ref inMessage, Integer);
+            Read(message, ref inMessage, OctetString);
+            byte[] body = Read(message, ref inMessage, GetResponse);
 
             Pdu response = new Pdu();
-            pos = 0;
-            response.RequestId = (int)DecodeSigned(Read(body, ref pos, Integer));
-            response.ErrorStatus = (int)DecodeSigned(Read(body, ref pos, Integer));
-            Read(body, ref pos, Integer);
-            byte[] bindings = Read(body, ref pos, Sequence);
+            int inBody = 0;
+            response.RequestId = (int)DecodeSigned(Read(body, ref inBody, Integer));
+            response.ErrorStatus = (int)DecodeSigned(Read(body, ref inBody, Integer));
+            Read(body, ref inBody, Integer);
+            byte[] bindings = Read(body, ref inBody, Sequence);
 
-            pos = 0;
-            while (pos < bindings.Length)
+            int inBindings = 0;
+            while (inBindings < bindings.Length)
             {
-                byte[] binding = Read(bindings, ref pos, Sequence);
+                byte[] binding = Read(bindings, ref inBindings, Sequence);
                 int inner = 0;
                 Vb vb = new Vb { Oid = DecodeOid(Read(binding, ref inner, ObjectId)) };
                 byte tag = binding[inner];
@@ -256,6 +258,7 @@ namespace Org.Snmp.Snmp_pp
                         vb.Value = DecodeOid(value).ToString();
                         break;
                     case Null:
+                        // An error response sends the requested bindings back with NULL values.
                         vb.Value = null;
                         break;
                     default:
