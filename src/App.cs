@@ -132,9 +132,9 @@ namespace DataCapper
             }
             else
             {
-                // The shortcut is copied from a relative path, so it resolves against the current
-                // working directory, not the executable's folder.
-                System.IO.File.Copy("DataCapper.lnk", Environment.GetFolderPath(Environment.SpecialFolder.Startup) + "\\DataCapper.lnk", true);
+                // The shortcut is copied from the executable's folder, whatever the working
+                // directory.
+                System.IO.File.Copy(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DataCapper.lnk"), Environment.GetFolderPath(Environment.SpecialFolder.Startup) + "\\DataCapper.lnk", true);
                 startupmenuitem.Checked = true;
             }
         }

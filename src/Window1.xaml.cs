@@ -162,9 +162,9 @@ namespace DataCapper
             offpeaklastdown = options.offpeakdown;
             offpeaklasttotal = options.offpeaktotal;
 
-            // After the device or community changes, the stored previous readings belong to the
-            // old device. Rebasing them to the new readings makes this tick's difference zero
-            // instead of counting the new counters as usage.
+            // After the device, community or interface changes, the stored previous readings belong
+            // to the old interface. Rebasing them to the new readings makes this tick's difference
+            // zero instead of counting the new counters as usage.
             if (changed == true)
             {
                 options.previousup = up;
@@ -176,48 +176,51 @@ namespace DataCapper
             peak = CompareTimes(options.peakstart, options.peakend, options.currentdateofentry);
 
             // A reading below the last stored one means the modem's counters restarted from zero,
-            // so the whole new reading is counted as usage since the restart rather than as a
-            // difference.
+            // so the whole new reading of a counter that went down is counted as usage since the
+            // restart, while a counter that kept rising adds only its difference.
             if (up < options.previousup || down < options.previousdown || total < options.previoustotal)
             {
+                long upadded = (up < options.previousup) ? up : up - options.previousup;
+                long downadded = (down < options.previousdown) ? down : down - options.previousdown;
+                long totaladded = (options.includeuploads == true) ? upadded + downadded : downadded;
                 // If the last check was more than 300 seconds ago, usage between that check and
                 // the restart was never seen, so the same sums are applied but the user is warned
                 // that the totals may be low.
                 if (options.currentdateofentry.Subtract(lastdateofentry).TotalSeconds > 300)
                 {
-                    options.currentup = options.currentup + up;
-                    options.currentdown = options.currentdown + down;
-                    options.currenttotal = options.currenttotal + total;
+                    options.currentup = options.currentup + upadded;
+                    options.currentdown = options.currentdown + downadded;
+                    options.currenttotal = options.currenttotal + totaladded;
                     if (peak == true)
                     {
-                        options.peakup = options.peakup + up;
-                        options.peakdown = options.peakdown + down;
-                        options.peaktotal = options.peaktotal + total;
+                        options.peakup = options.peakup + upadded;
+                        options.peakdown = options.peakdown + downadded;
+                        options.peaktotal = options.peaktotal + totaladded;
                     }
                     else
                     {
-                        options.offpeakup = options.offpeakup + up;
-                        options.offpeakdown = options.offpeakdown + down;
-                        options.offpeaktotal = options.offpeaktotal + total;
+                        options.offpeakup = options.offpeakup + upadded;
+                        options.offpeakdown = options.offpeakdown + downadded;
+                        options.offpeaktotal = options.offpeaktotal + totaladded;
                     }
                     System.Windows.MessageBox.Show("Modem reports usage lower than last recorded and last successful check was more than 5 minutes ago, it probably reconnected while the computer was off. Usage data may now be inaccurate, please check it and if necessary set it manually on the Data Usage tab in settings", "DataCapper: Warning", MessageBoxButton.OK, MessageBoxImage.Warning);
                 }
                 else
                 {
-                    options.currentup = options.currentup + up;
-                    options.currentdown = options.currentdown + down;
-                    options.currenttotal = options.currenttotal + total;
+                    options.currentup = options.currentup + upadded;
+                    options.currentdown = options.currentdown + downadded;
+                    options.currenttotal = options.currenttotal + totaladded;
                     if (peak == true)
                     {
-                        options.peakup = options.peakup + up;
-                        options.peakdown = options.peakdown + down;
-                        options.peaktotal = options.peaktotal + total;
+                        options.peakup = options.peakup + upadded;
+                        options.peakdown = options.peakdown + downadded;
+                        options.peaktotal = options.peaktotal + totaladded;
                     }
                     else
                     {
-                        options.offpeakup = options.offpeakup + up;
-                        options.offpeakdown = options.offpeakdown + down;
-                        options.offpeaktotal = options.offpeaktotal + total;
+                        options.offpeakup = options.offpeakup + upadded;
+                        options.offpeakdown = options.offpeakdown + downadded;
+                        options.offpeaktotal = options.offpeaktotal + totaladded;
                     }
                 }
 
@@ -383,8 +386,8 @@ namespace DataCapper
 
         /// <summary>
         /// Returns true when compare falls between today's start and end times. If start is later
-        /// than end, the window crosses midnight and end moves to the next day. For example, 22:00
-        /// to 06:00 becomes 22:00 today to 06:00 tomorrow.
+        /// than end, the window crosses midnight, so a time after the start or before the end is
+        /// inside it. For example, 22:00 to 06:00 holds 23:00 and 01:00 but not 12:00.
         /// </summary>
         private static bool CompareTimes(TimeSpan start, TimeSpan end, DateTime compare)
         {
@@ -394,7 +397,7 @@ namespace DataCapper
             dateend = DateTime.Today.Add(end);
             if (datestart > dateend)
             {
-                dateend = dateend.AddDays(1);
+                return (compare >= datestart || compare <= dateend);
             }
             return (compare >= datestart && compare <= dateend);
         }
@@ -421,8 +424,9 @@ namespace DataCapper
                         percent = (options.currenttotal / 1024.0 / 1024) / options.cap * 100;
                     }
 
-                    // Above 100%, the bar is held at full height and the glow turns red.
-                    if (percent <= 100)
+                    // Above 100%, the bar is held at full height and the glow turns red. In rolling
+                    // mode the glow and the slowdown text stay while todayover is set.
+                    if (percent <= 100 && (options.mode != "rolling" || options.todayover == false))
                     {
                         if (options.mode == "normal" || options.mode == "dayandmonth" || options.mode == "rolling")
                         {
@@ -435,7 +439,7 @@ namespace DataCapper
                     else
                     {
                         this.warningglow.GlowColor = Colors.Red;
-                        this.graph.Height = 100;
+                        this.graph.Height = Math.Min(percent, 100);
                         
                         if (options.mode == "normal" || options.mode == "dayandmonth")
                         {
@@ -657,10 +661,10 @@ namespace DataCapper
                     // when both are over.
                     if (offpeakpercent <= 100)
                     {
-                        this.captextblock.FontWeight = FontWeights.Normal;
                         this.graph.Height = offpeakpercent;
                         if (peakpercent <= 100)
                         {
+                            this.captextblock.FontWeight = FontWeights.Normal;
                             this.warningglow.GlowColor = Colors.Transparent;
                         }
                     }
@@ -741,6 +745,7 @@ namespace DataCapper
             long offpeaktotalold;
             string ipold;
             string communityold;
+            int ifnumberold;
 
             currentupold = options.currentup;
             currentdownold = options.currentdown;
@@ -753,6 +758,7 @@ namespace DataCapper
             offpeaktotalold = options.offpeaktotal;
             ipold = options.ipaddress;
             communityold = options.community;
+            ifnumberold = options.ifnumber;
             OptionsForm optionsform = new OptionsForm();
             optionsform.ShowDialog();
 
@@ -760,9 +766,9 @@ namespace DataCapper
             // number take effect on the next tick.
             myif = new snmpIf((options.ifnumber), (options.ipaddress), (options.community));
 
-            // A new device or community means the old counters no longer apply. changed makes the
-            // next CompareUsage rebase the previous readings and yesterday's figures.
-            if (options.ipaddress != ipold || options.community != communityold)
+            // A new device, community or interface means the old counters no longer apply. changed
+            // makes the next CompareUsage rebase the previous readings and yesterday's figures.
+            if (options.ipaddress != ipold || options.community != communityold || options.ifnumber != ifnumberold)
             {
                 changed = true;
                 options.yesterdayup = 0;
@@ -791,9 +797,8 @@ namespace DataCapper
         }
         private void Hyperlink_Click(object sender, RoutedEventArgs e)
         {
-            // Opens readme.txt with the shell's default handler, looked up from the current
-            // working directory.
-            Process.Start("readme.txt");
+            // Opens readme.txt with the shell's default handler, from the executable's folder.
+            Process.Start(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "readme.txt"));
         }         
     }
 }

@@ -68,11 +68,10 @@ namespace DataCapper
                 // CreateDirectory does nothing if the folder exists, so it only matters on first
                 // run.
                 System.IO.Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) + @"\DataCapper");
-                // "defaultconfig.xml" is relative, so it is resolved against the current working
-                // directory rather than the executable's folder. Without the overwrite flag this
-                // copy throws if the target exists, which is why it only runs when the file is
-                // missing.
-                System.IO.File.Copy("defaultconfig.xml", Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) + @"\DataCapper\config.xml");
+                // "defaultconfig.xml" is taken from the executable's folder, whatever the working
+                // directory. Without the overwrite flag this copy throws if the target exists,
+                // which is why it only runs when the file is missing.
+                System.IO.File.Copy(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "defaultconfig.xml"), Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) + @"\DataCapper\config.xml");
                 newconfig = new VAkos.Xmlconfig(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) + @"\DataCapper\config.xml", false);
             }
             try
@@ -154,7 +153,7 @@ namespace DataCapper
                 {
                     // Overwrite is true because the file already exists at this point. Without it,
                     // File.Copy would throw.
-                    System.IO.File.Copy("defaultconfig.xml", Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) + @"\DataCapper\config.xml", true);
+                    System.IO.File.Copy(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "defaultconfig.xml"), Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) + @"\DataCapper\config.xml", true);
                     // Reloads from the restored defaults. If the defaults also fail to load, the
                     // prompt appears again, and each Yes adds another nested call.
                     loadOptions();
@@ -181,7 +180,7 @@ namespace DataCapper
             else
             {
                 System.IO.Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) + @"\DataCapper");
-                System.IO.File.Copy("defaultconfig.xml", Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) + @"\DataCapper\config.xml");
+                System.IO.File.Copy(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "defaultconfig.xml"), Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) + @"\DataCapper\config.xml");
                 newconfig = new VAkos.Xmlconfig(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) + @"\DataCapper\config.xml", false);
             }
             // Every key must already exist in the file. A key the file lacks throws before Commit,
@@ -253,7 +252,7 @@ namespace DataCapper
                 if (dr == DialogResult.Yes)
                 {
                     // Overwrites the existing file with the shipped defaults before the reload.
-                    System.IO.File.Copy("defaultconfig.xml", Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) + @"\DataCapper\config.xml", true);
+                    System.IO.File.Copy(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "defaultconfig.xml"), Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) + @"\DataCapper\config.xml", true);
                     loadOptions();
                 }
                 else
