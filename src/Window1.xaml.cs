@@ -48,7 +48,7 @@ namespace DataCapper
 
             options.loadOptions();
 
-            bool exitlettogether = false;
+            bool firstreadingfailed = false;
 
             try
             {
@@ -86,13 +86,13 @@ namespace DataCapper
                 }
                 // If the first reading fails, the first update is skipped, and the timer keeps
                 // retrying every 30 seconds.
-                exitlettogether = true;
+                firstreadingfailed = true;
             }
 
             hovertt = new System.Windows.Controls.ToolTip();
             glass.ToolTip = hovertt;
 
-            if (exitlettogether == false)
+            if (firstreadingfailed == false)
             {
                 CompareUsage();
                 UpdateUI();
