@@ -30,9 +30,9 @@ namespace DataCapper
  	  	   // The interface index is appended to the table column, so interface 3 queries
  	  	   // 1.3.6.1.2.1.2.2.1.2.3.
  	  	   Org.Snmp.Snmp_pp.Oid oid1 = new Org.Snmp.Snmp_pp.Oid("1.3.6.1.2.1.2.2.1.2." + ifno.ToString());
-		   Org.Snmp.Snmp_pp.Pdu pdu1 = new Org.Snmp.Snmp_pp.Pdu(Org.Snmp.Snmp_pp.PduType.Get,oid1);
-		   Org.Snmp.Snmp_pp.Pdu pdu3 = snmp.Invoke(pdu1, target);
-		   return pdu3[0].Value.ToString();
+		   Org.Snmp.Snmp_pp.Pdu request = new Org.Snmp.Snmp_pp.Pdu(Org.Snmp.Snmp_pp.PduType.Get,oid1);
+		   Org.Snmp.Snmp_pp.Pdu response = snmp.Invoke(request, target);
+		   return response[0].Value.ToString();
 		   }
 	   }
 		
@@ -41,11 +41,11 @@ namespace DataCapper
 		   {
 		   Org.Snmp.Snmp_pp.Snmp snmp = new Org.Snmp.Snmp_pp.Snmp(false);
  	  	   Org.Snmp.Snmp_pp.Oid oid1 = new Org.Snmp.Snmp_pp.Oid("1.3.6.1.2.1.2.2.1.10." + ifno.ToString());
-		   Org.Snmp.Snmp_pp.Pdu pdu1 = new Org.Snmp.Snmp_pp.Pdu(Org.Snmp.Snmp_pp.PduType.Get,oid1);
-		   Org.Snmp.Snmp_pp.Pdu pdu3 = snmp.Invoke(pdu1, target);
+		   Org.Snmp.Snmp_pp.Pdu request = new Org.Snmp.Snmp_pp.Pdu(Org.Snmp.Snmp_pp.PduType.Get,oid1);
+		   Org.Snmp.Snmp_pp.Pdu response = snmp.Invoke(request, target);
 		   // The counter value is parsed from its string form; a non-numeric response, such as an
 		   // error value, makes long.Parse throw.
-		   return long.Parse(pdu3[0].Value.ToString());
+		   return long.Parse(response[0].Value.ToString());
 		   }
 	   }
 		
@@ -54,9 +54,9 @@ namespace DataCapper
 		   {
 		   Org.Snmp.Snmp_pp.Snmp snmp = new Org.Snmp.Snmp_pp.Snmp(false);
  	  	   Org.Snmp.Snmp_pp.Oid oid1 = new Org.Snmp.Snmp_pp.Oid("1.3.6.1.2.1.2.2.1.16." + ifno.ToString());
-		   Org.Snmp.Snmp_pp.Pdu pdu1 = new Org.Snmp.Snmp_pp.Pdu(Org.Snmp.Snmp_pp.PduType.Get,oid1);
-		   Org.Snmp.Snmp_pp.Pdu pdu3 = snmp.Invoke(pdu1, target);
-		   return long.Parse(pdu3[0].Value.ToString());
+		   Org.Snmp.Snmp_pp.Pdu request = new Org.Snmp.Snmp_pp.Pdu(Org.Snmp.Snmp_pp.PduType.Get,oid1);
+		   Org.Snmp.Snmp_pp.Pdu response = snmp.Invoke(request, target);
+		   return long.Parse(response[0].Value.ToString());
 		   }
 	   }
 		
@@ -67,9 +67,9 @@ namespace DataCapper
  	  	   // The trailing .0 selects the scalar instance, so this value does not depend on the
  	  	   // interface number.
  	  	   Org.Snmp.Snmp_pp.Oid oid1 = new Org.Snmp.Snmp_pp.Oid("1.3.6.1.2.1.1.5.0");
-		   Org.Snmp.Snmp_pp.Pdu pdu1 = new Org.Snmp.Snmp_pp.Pdu(Org.Snmp.Snmp_pp.PduType.Get,oid1);
-		   Org.Snmp.Snmp_pp.Pdu pdu3 = snmp.Invoke(pdu1, target);
-		   return pdu3[0].Value.ToString();
+		   Org.Snmp.Snmp_pp.Pdu request = new Org.Snmp.Snmp_pp.Pdu(Org.Snmp.Snmp_pp.PduType.Get,oid1);
+		   Org.Snmp.Snmp_pp.Pdu response = snmp.Invoke(request, target);
+		   return response[0].Value.ToString();
 		   }
 	   }
 
@@ -77,9 +77,9 @@ namespace DataCapper
         {
             Org.Snmp.Snmp_pp.Snmp snmp = new Org.Snmp.Snmp_pp.Snmp(false);
             Org.Snmp.Snmp_pp.Oid oid1 = new Org.Snmp.Snmp_pp.Oid(oid);
-            Org.Snmp.Snmp_pp.Pdu pdu1 = new Org.Snmp.Snmp_pp.Pdu(Org.Snmp.Snmp_pp.PduType.Get, oid1);
-            Org.Snmp.Snmp_pp.Pdu pdu3 = snmp.Invoke(pdu1, target);
-            return pdu3[0].Value.ToString();
+            Org.Snmp.Snmp_pp.Pdu request = new Org.Snmp.Snmp_pp.Pdu(Org.Snmp.Snmp_pp.PduType.Get, oid1);
+            Org.Snmp.Snmp_pp.Pdu response = snmp.Invoke(request, target);
+            return response[0].Value.ToString();
         }
     }
 }
