@@ -594,11 +594,11 @@ namespace DataCapper
                             {
                                 // Cost as a share of maxcharge. For example, 2048 MB at 0.10 per
                                 // MB is 204.80, which against a maximum of 500 gives 40.96%.
-                                chargepercent = options.peaktotal / 1024.0 / 1024 * (options.chargerate) / (options.maxcharge * 1.0) * 100;
+                                chargepercent = options.peaktotal / 1024.0 / 1024 * (options.chargerate) / options.maxcharge * 100;
                             }
                             else
                             {
-                                chargepercent = (options.currenttotal / 1024.0 / 1024) * (options.chargerate) / (options.maxcharge * 1.0) * 100;
+                                chargepercent = (options.currenttotal / 1024.0 / 1024) * (options.chargerate) / options.maxcharge * 100;
                             }
                             if (chargepercent <= 100)
                             {
@@ -690,11 +690,11 @@ namespace DataCapper
                     {
                         if (options.peakonly == true)
                         {
-                            chargepercent = options.peaktotal / 1024.0 / 1024 * (options.chargerate) / (options.maxcharge * 1.0) * 100;
+                            chargepercent = options.peaktotal / 1024.0 / 1024 * (options.chargerate) / options.maxcharge * 100;
                         }
                         else
                         {
-                            chargepercent = (options.currenttotal / 1024.0 / 1024) * (options.chargerate) / (options.maxcharge * 1.0) * 100;
+                            chargepercent = (options.currenttotal / 1024.0 / 1024) * (options.chargerate) / options.maxcharge * 100;
                         }
                         if (chargepercent <= 100)
                         {
